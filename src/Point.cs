@@ -1,0 +1,38 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+using UnityEngine.EventSystems;
+
+
+public class Point: MonoBehaviour {
+
+	public static  int total = 10;
+	public Text text_tot;
+	public int points;
+
+
+
+	// Use this for initialization
+	void Start () {
+
+		
+		// Shows total plus the inspector value, e.g. 10 + 5 = 15, before total is reloaded below.
+		points = total + points;
+		text_tot.text = points.ToString ();
+		total= PlayerPrefs.GetInt("Level",total);
+	}
+
+
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	public void ButtonNextLevel(){
+		PlayerPrefs.SetInt("Level",total);
+	}
+
+	public void addpoint(){
+		points = points+10;
+	}
+}
