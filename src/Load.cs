@@ -22,7 +22,8 @@ public class Load : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-	
+		// Once "Show" is clicked, the countdown goes on every frame.
+		if(!t) OnButtunClick("Show");
 	}
 
     /// <summary>
@@ -85,9 +86,12 @@ public class Load : MonoBehaviour {
 			case "Show":
 			 // With timeScale at zero, deltaTime would be zero and timeRe could never fall.
 			 Time.timeScale=1.0f;
-			 // Each call takes off only one frame's delta, and timeRe is never reset.
+			 // The panel closes five seconds after the click; then the countdown starts again.
+			 t=false;
 			 timeRe -=Time.deltaTime;
 			 if(timeRe<0.0f){
+			t=true;
+			timeRe=5.0f;
 			panl.SetActive(false);
 			D1.SetActive(true);
 			D2.SetActive(true);

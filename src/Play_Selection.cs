@@ -23,12 +23,12 @@ public class Play_Selection : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Checks run in order; each block that runs sets the next flag, so every following block also
-	/// runs, ending on Level5.
+	/// Loads the chosen dino's level once that dino is unlocked; dino1 is unlocked from the start and
+	/// each level unlocks the next dino.
 	/// </summary>
 	public void Select(){
 		
-		if (text_dino.text == "DINO1" || dino1 == true) {
+		if (text_dino.text == "DINO1" && dino1 == true) {
 			SceneManager.LoadScene ("Level1");
 			dino2 = true;
 
@@ -37,25 +37,25 @@ public class Play_Selection : MonoBehaviour {
 				
 		}
 
-		if (text_dino.text == "DINO2" || dino2 == true) {
+		if (text_dino.text == "DINO2" && dino2 == true) {
 			SceneManager.LoadScene ("Level2");
 			dino3 = true;
 			text_tot.text = "30";
 			}
 
-		if (text_dino.text == "DINO3" || dino3 == true) {
+		if (text_dino.text == "DINO3" && dino3 == true) {
 			SceneManager.LoadScene ("Level3");
 			dino4 = true;
 			text_tot.text = "40";
 		}
 
-		if (text_dino.text == "DINO4" || dino4 == true) {
+		if (text_dino.text == "DINO4" && dino4 == true) {
 			SceneManager.LoadScene ("Level4");
 			dino5 = true;
 			text_tot.text = "50";
 		}
 
-		if (text_dino.text == "DINO5" || dino5 == true) {
+		if (text_dino.text == "DINO5" && dino5 == true) {
 			SceneManager.LoadScene ("Level5");
 		}
 		}

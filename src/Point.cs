@@ -17,10 +17,10 @@ public class Point: MonoBehaviour {
 	void Start () {
 
 		
-		// Shows total plus the inspector value, e.g. 10 + 5 = 15, before total is reloaded below.
+		// Shows the saved total plus the inspector value, e.g. 10 + 5 = 15.
+		total= PlayerPrefs.GetInt("Level",total);
 		points = total + points;
 		text_tot.text = points.ToString ();
-		total= PlayerPrefs.GetInt("Level",total);
 	}
 
 

@@ -77,14 +77,21 @@ public class JobTests
 	}
 
 	[Fact]
-	public void DinoSelectionCascadesToTheLastLevel()
+	public void DinoSelectionLoadsTheChosenDinosLevelOnceUnlocked()
 	{
 		Reset();
-		var selection = new Play_Selection { text_dino = new Text { text = "DINO1" }, text_tot = new Text() };
+		var selection = new Play_Selection { text_dino = new Text { text = "DINO2" }, text_tot = new Text() };
 		Engine(selection, "Start");
 		selection.Select();
-		Assert.Equal("Level5", SceneManager.lastLoadedScene);
-		Assert.Equal("50", selection.text_tot.text);
+		Assert.Null(SceneManager.lastLoadedScene);
+		selection.text_dino.text = "DINO1";
+		selection.Select();
+		Assert.Equal("Level1", SceneManager.lastLoadedScene);
+		Assert.Equal("20", selection.text_tot.text);
+		selection.text_dino.text = "DINO2";
+		selection.Select();
+		Assert.Equal("Level2", SceneManager.lastLoadedScene);
+		Assert.Equal("30", selection.text_tot.text);
 	}
 
 	[Fact]
@@ -130,14 +137,18 @@ public class JobTests
 		load.OnButtunClick("Collection");
 		Assert.Equal("Menu", SceneManager.lastLoadedScene);
 
-		// Each "Show" takes one frame's deltaTime off its five seconds.
+		// "Show" closes the panel five seconds after the click, counted down every frame, and again on the next click.
 		load.OnButtunClick("Show-panel");
 		Time.timeScale = 0.0f;
-		for (int call = 0; call < 5; call++) load.OnButtunClick("Show");
-		Assert.Equal(1.0f, Time.timeScale);
-		Assert.Equal(shown, Active(load));
 		load.OnButtunClick("Show");
+		Assert.Equal(1.0f, Time.timeScale);
+		for (int frame = 0; frame < 4; frame++) Engine(load, "Update");
+		Assert.Equal(shown, Active(load));
+		Engine(load, "Update");
 		Assert.Equal(hidden, Active(load));
+		load.OnButtunClick("Show-panel");
+		load.OnButtunClick("Show");
+		Assert.Equal(shown, Active(load));
 	}
 
 	[Fact]
@@ -148,10 +159,10 @@ public class JobTests
 		PlayerPrefs.SetInt("Level", 20);
 		var point = new Point { text_tot = new Text(), points = 5 };
 		Engine(point, "Start");
-		Assert.Equal("15", point.text_tot.text);
+		Assert.Equal("25", point.text_tot.text);
 		Assert.Equal(20, Point.total);
 		point.addpoint();
-		Assert.Equal(25, point.points);
+		Assert.Equal(35, point.points);
 
 		Point.total = 40;
 		point.ButtonNextLevel();
