@@ -12,7 +12,7 @@ public class Load : MonoBehaviour {
 	public GameObject butSocial;
 	public GameObject butclose;
 	public GameObject butcollection;
-	bool t=true;
+	bool countdownStopped=true;
 	float timeRe=5.0f;
 
 	// Use this for initialization
@@ -23,7 +23,7 @@ public class Load : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 		// Once "Show" is clicked, the countdown goes on every frame.
-		if(!t) OnButtunClick("Show");
+		if(!countdownStopped) OnButtunClick("Show");
 	}
 
     /// <summary>
@@ -87,10 +87,10 @@ public class Load : MonoBehaviour {
 			 // With timeScale at zero, deltaTime would be zero and timeRe could never fall.
 			 Time.timeScale=1.0f;
 			 // The panel closes five seconds after the click; then the countdown starts again.
-			 t=false;
+			 countdownStopped=false;
 			 timeRe -=Time.deltaTime;
 			 if(timeRe<0.0f){
-			t=true;
+			countdownStopped=true;
 			timeRe=5.0f;
 			panl.SetActive(false);
 			D1.SetActive(true);
